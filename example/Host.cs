@@ -18,7 +18,7 @@ public class Host
     };
 
     public string SceneName;
-    public MonoBehaviour Script;
+    private MonoBehaviour Script;
     public Dictionary<string, GameObject> Objects;
 
     public Host()
@@ -52,7 +52,7 @@ public class Host
     public bool Press(string button)
     {
         MethodInfo method = Script.GetType().GetMethod(button, BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly);
-        if (method == null || method.GetParameters().Length != 0)
+        if (method == null)
         {
             return false;
         }
