@@ -133,7 +133,7 @@ public class GameManage : MonoBehaviour
                 Panelwalls.transform.localPosition = new Vector3(-1000f, 0f, 0f);
                 break;
             case IMAGE_BAD:
-                // Offset on both axes, so the faulty picture lies directly below the correct one
+                // Offset on both axes, so the faulty picture lies directly above the correct one
                 // in the strip.
                 Panelwalls.transform.localPosition = new Vector3(-1000f, -1000f, 0f);
                 break;

@@ -65,8 +65,8 @@ public class TitleManager : MonoBehaviour
 
 
     /// <summary>
-    /// Maps each page to a strip offset. The rules page is shifted left, and its second page lies
-    /// one step below it.
+    /// Maps each page to a strip offset. The rules page lies one step right of the title, and its
+    /// second page one step above it.
     /// </summary>
     private void Displaywall()
     {
